@@ -1,0 +1,4 @@
+public class DataStickers {
+
+	public static bool[] stickers = new bool[10];
+}
